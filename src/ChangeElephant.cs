@@ -1,0 +1,19 @@
+using UnityEngine.UI;
+using UnityEngine;
+
+/// <summary>
+/// Start and Update are empty, so attaching this component changes nothing.
+/// </summary>
+public class ChangeElephant : MonoBehaviour {
+   
+    // Use this for initialization
+    void Start () {
+
+        }
+	
+	// Update is called once per frame
+	void Update () {
+       
+            
+	} 
+}

@@ -1,0 +1,58 @@
+using UnityEngine;
+
+public class DuckManager : MonoBehaviour
+{
+
+    public GameObject RightDuck, LeftDuck;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Both flags are local and reset every frame, so a turn lasts only while the position test
+        // is true.
+        bool duckTurn = false;
+        bool RightduckTurn = false;
+        Debug.Log(LeftDuck.transform.position.x);
+        if(RightDuck.transform.position.x < 30)
+        {
+            duckTurn = true;
+        }
+        // Between x 30 and 45 neither test holds, so the right duck keeps its current rotation and
+        // heading.
+        if(RightDuck.transform.position.x > 45)
+        {
+            duckTurn = false;
+        }
+        if(LeftDuck.transform.position.x>45)
+        {
+            RightduckTurn = true;
+        }
+        if(duckTurn == true)
+        {
+            RightDuck.gameObject.transform.rotation = Quaternion.Euler (0, 180, 0);
+            // Translate is in local space, so after the 180° yaw "left" moves the duck toward +x.
+            RightDuck.transform.Translate(Vector3.left * 2 * Time.deltaTime);
+        }
+        else
+        {
+            RightDuck.transform.Translate(Vector3.left * 2 * Time.deltaTime); 
+        }
+        if(RightduckTurn==true)
+        {
+            // The left duck turns back only once it passes x 45; nothing shown sets its outward
+            // rotation.
+            LeftDuck.gameObject.transform.rotation = Quaternion.Euler (0, 0, 0);
+            LeftDuck.transform.Translate(Vector3.left * 2 * Time.deltaTime);
+        }
+         else
+        {
+            LeftDuck.transform.Translate(Vector3.left * 2 * Time.deltaTime);
+        }
+    }
+}
