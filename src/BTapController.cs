@@ -117,9 +117,8 @@ public class BTapController : MonoBehaviour
                     DuckIdle();
                 }
 
-                // This block and the next share the name "DarkCloud2", so one tap plays both
-                // Lightening1 and Lightening2.
-                if (hit.collider.gameObject.name == "DarkCloud2")
+                // Each of the three clouds plays its own lightning.
+                if (hit.collider.gameObject.name == "DarkCloud1")
                 {
                     HenIdle();
                     DuckIdle();

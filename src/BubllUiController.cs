@@ -39,9 +39,8 @@ public class BubllUiController : MonoBehaviour
 	{
         Screen.orientation = ScreenOrientation.AutoRotation;
 
-        // GetKey is true on each frame the key is held, so every such frame runs the pause and
-        // adds to the ad counter.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true on the press's first frame only, so one press is one pause.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             OnPauseBtn();
         }

@@ -154,8 +154,7 @@ public class GameControllerUrdu : MonoBehaviour
                 {
                     RaycastHit2D rayHit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
-                    // The mouse path checks names "Octopus" and "Crocodile1", while the touch path
-                    // checks "Crocodile". The two paths match different objects.
+                    // The mouse path checks the same names as the touch path.
                     if (rayHit && rayHit.collider.gameObject.name == "Octopus")
                     {
                         StartCoroutine(OctopusIdle());
@@ -164,7 +163,7 @@ public class GameControllerUrdu : MonoBehaviour
                         Debug.Log(rayHit.transform.gameObject.name);
                     }
 
-                    if (rayHit && rayHit.transform.gameObject.name == "Crocodile1")
+                    if (rayHit && rayHit.transform.gameObject.name == "Crocodile")
                     {
 
                         StartCoroutine(CrocodileIdle());

@@ -50,5 +50,7 @@ public class Gamemanager : MonoBehaviour {
 	}
 
 	public void Onhome(){
+		Time.timeScale = 1;
+		Application.LoadLevel (0);
 	}
 }
