@@ -92,7 +92,9 @@ namespace UnityEngine
             return default(T);
         }
 
-        internal Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
+        public Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
+
+        public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 
         public static GameObject Find(string name) { return Engine.ActiveObjects().FirstOrDefault(go => go.name == name); }
 
