@@ -29,7 +29,10 @@ public static class Player
         float x, y;
         switch (words[0])
         {
-            case "load": Engine.Load(rest); return;
+            case "load":
+                if (Array.IndexOf(Scenes.BuildList, rest) >= 0) { Engine.Load(rest); return; }
+                Console.WriteLine("no scene named " + rest);
+                return;
             case "wait":
                 if (words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x)) { Wait(x); return; }
                 break;
@@ -152,7 +155,14 @@ public static class Player
                 args[0] = go.GetComponent(parameters[0].ParameterType);
                 if (args[0] == null) { Console.WriteLine(words[2] + " has no " + parameters[0].ParameterType.Name); return; }
             }
-            method.Invoke(script, args);
+            try
+            {
+                method.Invoke(script, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                Console.WriteLine(e.InnerException.GetType().Name + " in " + words[1] + ": " + e.InnerException.Message);
+            }
             Engine.Frame(FrameLength);
             return;
         }

@@ -15,12 +15,5 @@ namespace UnityEngine.Events
         {
             foreach (UnityAction call in listeners.ToArray()) call();
         }
-
-        internal UnityEvent Copy()
-        {
-            UnityEvent copy = new UnityEvent();
-            copy.listeners.AddRange(listeners);
-            return copy;
-        }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's UI part: images, buttons, the grid layout and shadows. Nothing is
-// drawn; each keeps what it is given, and a button's click runs its listeners.
+// drawn; each keeps what it is given, and a button's click runs its listeners, which a copy doesn't share.
 namespace UnityEngine.UI
 {
     public class Image : Behaviour
@@ -14,7 +14,7 @@ namespace UnityEngine.UI
     {
         public Events.UnityEvent onClick = new Events.UnityEvent();
 
-        internal override void OnCopied() { onClick = onClick.Copy(); }
+        internal override void OnCopied() { onClick = new Events.UnityEvent(); }
     }
 
     public class GridLayoutGroup : Behaviour

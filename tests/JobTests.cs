@@ -51,6 +51,10 @@ public class JobTests
         Game.Play("call OnResumeBtn");
         Assert.Equal(1, Time.timeScale);
         Assert.True(Game.Get<AudioSource>("BulbulMusic").isPlaying);
+        GameObject before = Game.Find("UiController");
+        Game.Play("call OnRestart");
+        Assert.True(before == null);
+        Assert.Equal("Bulbul ka bacha", Engine.SceneName);
         Game.Play("call OnNext");
         Assert.Equal("Nani teri morni", Engine.SceneName);
         Game.Start("Bulbul ka bacha", "wait 0.1", "click PauseButton", "call OnHomeBtn");

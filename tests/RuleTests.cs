@@ -94,6 +94,8 @@ public class RuleTests
         Assert.False(Game.Find("GameOverPanel").activeSelf);
         Assert.Equal(1, Time.timeScale);
         Assert.True(Game.Get<AudioSource>("PoemMusic").isPlaying);
+        Game.Play("call OnHomeBtn");
+        Assert.Equal("Scene01", Engine.SceneName);
     }
 
     [Fact]
