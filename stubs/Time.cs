@@ -7,7 +7,6 @@ namespace UnityEngine
 
         public static float timeScale = 1;
         public static float deltaTime { get; private set; }
-        public static float time { get { return (float)now; } }
         public static float realtimeSinceStartup { get { return (float)real; } }
 
         internal static void Advance(float seconds)
