@@ -104,7 +104,6 @@ namespace UnityEngine
             return new Vector3(r.x, r.y, r.z);
         }
 
-        public override string ToString() { return eulerAngles.ToString(); }
     }
 
     public struct Color
