@@ -14,6 +14,8 @@ public class FishUiController : MonoBehaviour {
 
 	void Start () {
 		gamepaused=false;
+		Time.timeScale = 1;
+		AudioListener.volume = 1;
 		PausePanel.SetActive (false);
 	}
 

@@ -7,6 +7,8 @@ public class Gamemanager : MonoBehaviour {
 
 	void Start () {
 
+		Time.timeScale = 1;
+		AudioListener.volume = 1;
 	}
 
 	void Update () {

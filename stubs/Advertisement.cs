@@ -1,4 +1,4 @@
-// Stand-in for the Unity ad service: shows nothing, writes a line for each request and counts them.
+// Stand-in for the Unity ad service: shows nothing and writes a line for each request.
 namespace UnityEngine.Advertisements
 {
     public static class Advertisement
@@ -8,11 +8,8 @@ namespace UnityEngine.Advertisements
         /// </summary>
         public static string gameId;
 
-        public static int initializations;
-
         public static void Initialize(string gameId)
         {
-            initializations++;
             Debug.Log("Advertisement.Initialize(" + gameId + ")");
         }
     }

@@ -102,8 +102,10 @@ public class JobTests
         Assert.Equal(0, Time.timeScale);
         Game.Play("key Escape");
         Assert.False(Game.Find("PausePanel").activeSelf);
-        Game.Play("call OnNext");
+        Game.Play("call OnNext", "wait 1");
         Assert.Equal("Lakri ki Kaathi", Engine.SceneName);
+        Assert.Equal(1, Time.timeScale);
+        Assert.True(Game.X("Walker") > -20);
     }
 
     [Fact]
@@ -173,9 +175,10 @@ public class JobTests
         Assert.False(Game.Find("PausePanel").activeSelf);
         Assert.Equal(1, Time.timeScale);
         GameObject before = Game.Find("GameManager");
-        Game.Play("call OnRestart");
+        Game.Play("click PauseButton", "call OnRestart", "wait 0.1");
         Assert.Equal("Twinkle", Engine.SceneName);
         Assert.True(before == null);
+        Assert.Equal(1, AudioListener.volume);
         Game.Play("call Onnext");
         Assert.Equal("Mcdonald", Engine.SceneName);
         Game.Play("key Escape", "call Onhome");
