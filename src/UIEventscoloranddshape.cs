@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The drawing scene's UI events: the tool, content and thickness buttons, and the pointer entering
@@ -19,6 +20,8 @@ public class UIEventscoloranddshape : MonoBehaviour
         gameManager.currentTool = tool;
         tool.EnableSelection();
         gameManager.ShowCurrentToolContents();
+        if (tool.useAsCursor)//if the tool's own image is the cursor
+            gameManager.currentCursorSprite = tool.GetComponent<Image>().sprite;
     }//END_FUNC
 
     public void ToolContentClickEvent(ToolContent toolContent)

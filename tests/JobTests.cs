@@ -239,6 +239,10 @@ public class JobTests
         Game.Play("call DrawAreaPointerEnter", "down 0 0", "up");
         Assert.Equal(0.6f, Game.Get<LineRenderer>("Line").startWidth);
         Assert.Equal("WaterColorTool", Game.Get<LineRenderer>("Line").material.name);
+        Game.Play("call ToolClickEvent EraserTool", "call DrawAreaPointerEnter");
+        Assert.Equal("EraserTool", Game.Get<SpriteRenderer>("Cursor").sprite.name);
+        Game.Play("call ToolClickEvent PencilTool", "call DrawAreaPointerEnter");
+        Assert.Equal("Blue", Game.Get<SpriteRenderer>("Cursor").sprite.name);
     }
 
     [Fact]
