@@ -30,6 +30,8 @@ public class BTapController : MonoBehaviour
 
     public GameObject Cloudpointing;
 
+    Coroutine duckTimer, henTimer;
+
     void Start()
     {
         Lightening1.Stop();
@@ -75,7 +77,9 @@ public class BTapController : MonoBehaviour
                     HenIdle();
 
                     Smoke.Stop();
-                    StartCoroutine(DisableDuckMovement());
+                    // A new tap stops the earlier tap's timer, so each tap swims its full 8 seconds.
+                    if (duckTimer != null) StopCoroutine(duckTimer);
+                    duckTimer = StartCoroutine(DisableDuckMovement());
 
                     SmokeObj.GetComponent<Renderer>().enabled = false;
                     // The first tap on any of these targets hides the hand shown at Start.
@@ -90,7 +94,8 @@ public class BTapController : MonoBehaviour
                     Hen1.GetComponent<Animator>().Play("Duck4_");
                     Hen2.GetComponent<Animator>().Play("Duck3_");
 
-                    StartCoroutine(WaitHenidle());
+                    if (henTimer != null) StopCoroutine(henTimer);
+                    henTimer = StartCoroutine(WaitHenidle());
                     DuckIdle();
                     Smoke.Stop();
 
@@ -235,10 +240,6 @@ public class BTapController : MonoBehaviour
         HenIdle();
     }
 
-    /// <summary>
-    /// A coroutine already started keeps running, so a later pond tap can still be cut short by an
-    /// earlier tap's timer.
-    /// </summary>
     IEnumerator DisableDuckMovement()
     {
         yield return new WaitForSeconds(8);

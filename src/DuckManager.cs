@@ -28,6 +28,7 @@ public class DuckManager : MonoBehaviour
         if(RightDuck.transform.position.x > 45)
         {
             duckTurn = false;
+            RightDuck.gameObject.transform.rotation = Quaternion.Euler (0, 0, 0);
         }
         if(LeftDuck.transform.position.x>45)
         {

@@ -34,7 +34,7 @@ public class NaniUiController : MonoBehaviour {
 	{
 		// -1 is SleepTimeout.NeverSleep, which keeps the screen on during play.
 		Screen.sleepTimeout = -1;
-		if (Input.GetKey (KeyCode.Escape) && NaniPoemManager.gameovernani==false)
+		if (Input.GetKeyDown (KeyCode.Escape) && NaniPoemManager.gameovernani==false)
 		{
 			OnPauseBtn();
 		}

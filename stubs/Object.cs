@@ -130,6 +130,8 @@ namespace UnityEngine
     {
         public Coroutine StartCoroutine(System.Collections.IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 
+        public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(routine); }
+
         public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
 
         public static void print(object message) { Debug.Log(message); }

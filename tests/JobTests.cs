@@ -88,6 +88,8 @@ public class JobTests
         Assert.True(Game.Find("MusicString4").activeSelf);
         Game.Play("wait 0.2");
         Assert.False(Game.Find("MusicString1").activeSelf);
+        Game.Start("Bulbul ka bacha", "wait 0.1", "tap pond", "wait 7", "tap pond", "wait 7", "tap pond", "wait 5");
+        Assert.InRange(Game.X("Duck2"), 30f, 45f);
     }
 
     [Fact]
