@@ -20,6 +20,6 @@ public class BoxScript : MonoBehaviour
     private void OnCollisionEnter(Collision col)
     {
         
-        col.other.gameObject.transform.rotation = Quaternion.Euler (0, 180, 0);
+        col.gameObject.transform.rotation = Quaternion.Euler (0, 180, 0);
     }
 }

@@ -39,11 +39,10 @@ namespace UnityEngine
 
     public class Collision
     {
-        public GameObject gameObject { get; private set; }
         /// <summary>
         /// The other object of the contact.
         /// </summary>
-        public Transform other { get { return gameObject.transform; } }
+        public GameObject gameObject { get; private set; }
 
         public Collision(GameObject other) { gameObject = other; }
     }
