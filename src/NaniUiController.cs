@@ -32,8 +32,8 @@ public class NaniUiController : MonoBehaviour {
 	
 	void Update()
 	{
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen on during play.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen on during play.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		if (Input.GetKeyDown (KeyCode.Escape) && NaniPoemManager.gameovernani==false)
 		{
 			OnPauseBtn();

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: an orthographic camera over the screen, and the screen itself.
+// Stand-in for the Unity engine: an orthographic camera over the screen, the screen itself and its sleep timeout.
 using System.Linq;
 
 namespace UnityEngine
@@ -10,6 +10,11 @@ namespace UnityEngine
         public static int width = 1920, height = 1080;
         public static ScreenOrientation orientation;
         public static int sleepTimeout;
+    }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
     }
 
     public class Camera : Behaviour
