@@ -41,13 +41,11 @@ public class CameraControls : MonoBehaviour
         TotalTime = TotalTime+ Time.deltaTime;
         CurrentTime = TotalTime + timeDiffrence;
         float targetObjectX = targetObject.transform.position.x;
-        float targetObjectY = targetObject.transform.position.y;
         Vector3 newCameraPosition = transform.position;
         // During each follow window only x tracks the target; y keeps the camera's own height.
         if ((CurrentTime > 31.5f && CurrentTime<49))
         {
             targetObjectX = targetObject.transform.position.x;
-            targetObjectY = targetObject.transform.position.y;
             newCameraPosition = transform.position;
             newCameraPosition.x = targetObjectX;
             transform.position = newCameraPosition;
@@ -55,7 +53,6 @@ public class CameraControls : MonoBehaviour
         if ((CurrentTime > 69.5f && CurrentTime < 88.65))
         {
             targetObjectX = targetObject.transform.position.x;
-            targetObjectY = targetObject.transform.position.y;
             newCameraPosition = transform.position;
             newCameraPosition.x = targetObjectX;
             transform.position = newCameraPosition;
@@ -64,7 +61,6 @@ public class CameraControls : MonoBehaviour
         if ((CurrentTime > 103.5f))
         {
             targetObjectX = targetObject.transform.position.x;
-            targetObjectY = targetObject.transform.position.y;
             newCameraPosition = transform.position;
             newCameraPosition.x = targetObjectX;
             transform.position = newCameraPosition;

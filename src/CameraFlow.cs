@@ -37,13 +37,11 @@ public class CameraFlow : MonoBehaviour
         TotalTime = TotalTime + Time.deltaTime;
         CurrentTime = TotalTime + timeDiffrence;
         float targetObjectX = targetObject.transform.position.x;
-        float targetObjectY = targetObject.transform.position.y;
         Vector3 newCameraPosition = transform.position;
         // Follow windows copy only the target's x into the camera; y stays as it is.
         if ((CurrentTime > 31.5f && CurrentTime < 49))
         {
             targetObjectX = targetObject.transform.position.x;
-            targetObjectY = targetObject.transform.position.y;
             newCameraPosition = transform.position;
             newCameraPosition.x = targetObjectX;
             transform.position = newCameraPosition;
@@ -51,7 +49,6 @@ public class CameraFlow : MonoBehaviour
         if ((CurrentTime > 69.5f && CurrentTime < 88.65f))
         {
             targetObjectX = targetObject.transform.position.x;
-            targetObjectY = targetObject.transform.position.y;
             newCameraPosition = transform.position;
             newCameraPosition.x = targetObjectX;
             transform.position = newCameraPosition;
@@ -60,7 +57,6 @@ public class CameraFlow : MonoBehaviour
         if ((CurrentTime > 103.5f))
         {
             targetObjectX = targetObject.transform.position.x;
-            targetObjectY = targetObject.transform.position.y;
             newCameraPosition = transform.position;
             newCameraPosition.x = targetObjectX;
             transform.position = newCameraPosition;

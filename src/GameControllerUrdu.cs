@@ -176,7 +176,6 @@ public class GameControllerUrdu : MonoBehaviour
                 // the clip's length and timing.
                 if (audio.time >= 0f && audio.time <= 5.92)
                 {
-                    Vector3 fromValue = Vector3.zero;
                     Vector3 toValue = new Vector3(1.0f, 1.0f, 1);
                     // A Lerp that takes deltaTime as t moves a fixed fraction of the remaining gap
                     // each frame, so it eases toward the target but never lands on it exactly.
@@ -255,7 +254,6 @@ public class GameControllerUrdu : MonoBehaviour
                     // A factor of 0.1 makes this a slow drift toward x = 9.5 over the whole
                     // 8.43–16.28 window.
                     transform.localPosition = Vector3.Lerp(transform.localPosition, new Vector3(9.5f, transform.localPosition.y, transform.localPosition.z), Time.deltaTime * .1f);
-                    Vector3 fromValue = Vector3.zero;
                 }
 
                 if (audio.time >= 19.29 && audio.time <= 20)

@@ -113,7 +113,7 @@ public class GameManagercolor : MonoBehaviour
             SetCursorClickSize();//set the size of the cursor as the click size
 
 
-            GameObject lineObj = Instantiate(linePrefab, Vector3.zero, Quaternion.identity) as GameObject;//instantiate the line prefab
+            GameObject lineObj = Instantiate(linePrefab, Vector3.zero, Quaternion.identity);//instantiate the line prefab
             lineObj.transform.SetParent(drawContents);//move the lineObj transform under the drawContents transform
             lineObj.name = "Line";
             currentLine = lineObj.GetComponent<Linecolorandshape>();//get the line component of the lineObj
@@ -166,7 +166,7 @@ public class GameManagercolor : MonoBehaviour
             clickPosition.z = 0;
 
 
-            GameObject stampObj = Instantiate(stampPrefab, clickPosition, Quaternion.identity) as GameObject;//instantiate the stamp prefab
+            GameObject stampObj = Instantiate(stampPrefab, clickPosition, Quaternion.identity);//instantiate the stamp prefab
             stampObj.name = "Stamp";
             stampObj.transform.SetParent(drawContents);//move the stampObj transform under the drawContents transform
 
@@ -294,7 +294,7 @@ public class GameManagercolor : MonoBehaviour
                 }
 
 
-                GameObject contentObj = Instantiate(tool.contents[i].gameObject, Vector3.zero, Quaternion.identity) as GameObject;//instantiate the gameobject
+                GameObject contentObj = Instantiate(tool.contents[i].gameObject, Vector3.zero, Quaternion.identity);//instantiate the gameobject
                 contentObj.name = tool.contents[i].name;
                 print("c name" + contentObj.name);
                 contentObj.transform.SetParent(toolContentsParent);//move the transform gameObject under the toolsContentsParent
