@@ -28,7 +28,7 @@ public class DuckManager : MonoBehaviour
         if(RightDuck.transform.position.x > 45)
         {
             duckTurn = false;
-            RightDuck.gameObject.transform.rotation = Quaternion.Euler (0, 0, 0);
+            RightDuck.gameObject.transform.rotation = Quaternion.identity;
         }
         if(LeftDuck.transform.position.x>45)
         {
@@ -48,7 +48,7 @@ public class DuckManager : MonoBehaviour
         {
             // The left duck turns back only once it passes x 45; nothing shown sets its outward
             // rotation.
-            LeftDuck.gameObject.transform.rotation = Quaternion.Euler (0, 0, 0);
+            LeftDuck.gameObject.transform.rotation = Quaternion.identity;
             LeftDuck.transform.Translate(Vector3.left * 2 * Time.deltaTime);
         }
          else

@@ -30,7 +30,7 @@ public class FullScreen : MonoBehaviour
         }
 
         // Resets to unit scale first, so the ratios below come from the sprite's own size.
-        transform.localScale = new Vector3(1, 1, 1);
+        transform.localScale = Vector3.one;
 
         float width = sr.sprite.bounds.size.x;
         float height = sr.sprite.bounds.size.y;

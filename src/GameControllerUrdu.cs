@@ -176,7 +176,7 @@ public class GameControllerUrdu : MonoBehaviour
                 // the clip's length and timing.
                 if (audio.time >= 0f && audio.time <= 5.92)
                 {
-                    Vector3 toValue = new Vector3(1.0f, 1.0f, 1);
+                    Vector3 toValue = Vector3.one;
                     // A Lerp that takes deltaTime as t moves a fixed fraction of the remaining gap
                     // each frame, so it eases toward the target but never lands on it exactly.
                     transform.localScale = Vector3.Lerp(transform.localScale, toValue, Time.deltaTime * 1.5f);
@@ -363,7 +363,7 @@ public class GameControllerUrdu : MonoBehaviour
                 // origin.
                 if (audio.time >= 26.1 && audio.time <= 43)
                 {
-                    Vector3 toValue = new Vector3(1.0f, 1.0f, 1);
+                    Vector3 toValue = Vector3.one;
                     transform.localScale = Vector3.Lerp(transform.localScale, toValue, Time.deltaTime * 0.3f);
                     transform.localPosition = Vector3.Lerp(transform.localPosition, new Vector3(0f, 0.37f, transform.localPosition.z), Time.deltaTime * .3f);
 
@@ -510,7 +510,7 @@ public class GameControllerUrdu : MonoBehaviour
             return;
         }
 
-        transform.localScale = new Vector3(1, 1, 1);
+        transform.localScale = Vector3.one;
 
         float width = sr.sprite.bounds.size.x;
         float height = sr.sprite.bounds.size.y;
