@@ -175,10 +175,10 @@ public class BTapController : MonoBehaviour
     /// </summary>
     public void OnBulbulTap()
     {
-        StartCoroutine(FString());
-        StartCoroutine(SString());
-        StartCoroutine(TString());
-        StartCoroutine(FrString());
+        StartCoroutine(ShowFirstString());
+        StartCoroutine(ShowSecondString());
+        StartCoroutine(ShowThirdString());
+        StartCoroutine(ShowFourthString());
         StartCoroutine(DisappearStrings());
 
     }
@@ -193,26 +193,26 @@ public class BTapController : MonoBehaviour
         Instantiate(Leaf2, LeafPos2, Quaternion.identity);
 
     }
-    IEnumerator FString()
+    IEnumerator ShowFirstString()
     {
         yield return new WaitForSeconds(0f);
         MusicString1.SetActive(true);
     }
 
-    IEnumerator SString()
+    IEnumerator ShowSecondString()
     {
         yield return new WaitForSeconds(0.2f);
         MusicString2.SetActive(true);
 
     }
 
-    IEnumerator TString()
+    IEnumerator ShowThirdString()
     {
         yield return new WaitForSeconds(0.4f);
         MusicString3.SetActive(true);
 
     }
-    IEnumerator FrString()
+    IEnumerator ShowFourthString()
     {
         yield return new WaitForSeconds(0.6f);
         MusicString4.SetActive(true);

@@ -16,25 +16,25 @@ public class DuckManager : MonoBehaviour
     {
         // Both flags are local and reset every frame, so a turn lasts only while the position test
         // is true.
-        bool duckTurn = false;
-        bool RightduckTurn = false;
+        bool rightDuckTurn = false;
+        bool leftDuckTurn = false;
         Debug.Log(LeftDuck.transform.position.x);
         if(RightDuck.transform.position.x < 30)
         {
-            duckTurn = true;
+            rightDuckTurn = true;
         }
         // Between x 30 and 45 neither test holds, so the right duck keeps its current rotation and
         // heading.
         if(RightDuck.transform.position.x > 45)
         {
-            duckTurn = false;
+            rightDuckTurn = false;
             RightDuck.gameObject.transform.rotation = Quaternion.identity;
         }
         if(LeftDuck.transform.position.x>45)
         {
-            RightduckTurn = true;
+            leftDuckTurn = true;
         }
-        if(duckTurn == true)
+        if(rightDuckTurn == true)
         {
             RightDuck.gameObject.transform.rotation = Quaternion.Euler (0, 180, 0);
             // Translate is in local space, so after the 180° yaw "left" moves the duck toward +x.
@@ -44,7 +44,7 @@ public class DuckManager : MonoBehaviour
         {
             RightDuck.transform.Translate(Vector3.left * 2 * Time.deltaTime); 
         }
-        if(RightduckTurn==true)
+        if(leftDuckTurn==true)
         {
             // The left duck turns back only once it passes x 45; nothing shown sets its outward
             // rotation.

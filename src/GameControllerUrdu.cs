@@ -99,10 +99,10 @@ public class GameControllerUrdu : MonoBehaviour
                             {
 
                                 touchcheck = true;
-                                Animator coroAnimator = crocodile.GetComponent<Animator>();
-                                if (coroAnimator.isActiveAndEnabled == false)
+                                Animator crocodileAnimator = crocodile.GetComponent<Animator>();
+                                if (crocodileAnimator.isActiveAndEnabled == false)
                                 {
-                                    coroAnimator.enabled = true;
+                                    crocodileAnimator.enabled = true;
                                 }
 
                                 // Each tap starts another coroutine. After 3 s, each one plays the
@@ -123,8 +123,8 @@ public class GameControllerUrdu : MonoBehaviour
                                     volcanoanim.enabled = true;
                                     // The volcano sound plays only on the tap that enables its
                                     // Animator.
-                                    AudioSource mySound1 = volcano.GetComponent<AudioSource>();
-                                    mySound1.Play();
+                                    AudioSource volcanoSound = volcano.GetComponent<AudioSource>();
+                                    volcanoSound.Play();
 
                                 }
                                 // The pause was already checked at the top of Update, so this
