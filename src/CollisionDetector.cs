@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Logs ball collisions; Jack, JackNewSprite, Jack6 and RotateJack are not read by the code shown.
+/// Logs ball collisions; Jack, JackNewSprite, Jack6 and RotateJack are unused.
 /// </summary>
 public class CollisionDetector : MonoBehaviour {
 

@@ -46,7 +46,7 @@ public class DuckManager : MonoBehaviour
         }
         if(leftDuckTurn==true)
         {
-            // The left duck turns back only once it passes x 45; nothing shown sets its outward
+            // The left duck turns back only once it passes x 45; nothing here sets its outward
             // rotation.
             LeftDuck.gameObject.transform.rotation = Quaternion.identity;
             LeftDuck.transform.Translate(Vector3.left * 2 * Time.deltaTime);
